@@ -150,14 +150,14 @@ namespace ElbeRa {
             g_rgSCardRawPci.cbPciLength = 8;
         }
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardEstablishContext", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardEstablishContext", CharSet = CharSet.Unicode)]
         public static extern uint EstablishContext(
             uint dwScope,
             byte[] pvReserved1,
             byte[] pvReserved2,
             ref uint phContext);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardReleaseContext", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardReleaseContext", CharSet = CharSet.Unicode)]
         public static extern uint ReleaseContext(
             uint hContext);
 
@@ -166,14 +166,14 @@ namespace ElbeRa {
         /// receives the reader names as a multi-string, with each name null-terminated and the list
         /// ending in an extra null.
         /// </summary>
-        [DllImport("veldanix.dll", EntryPoint = "SCardListReadersW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardListReadersW", CharSet = CharSet.Unicode)]
         public static extern uint ListReaders(
             uint hContext,
             char[] mszGroups,
             char[] mszReaders,
             ref uint pcchReaders);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardConnectW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardConnectW", CharSet = CharSet.Unicode)]
         public static extern uint Connect(
             uint hContext,
             char[] szReader,
@@ -182,12 +182,12 @@ namespace ElbeRa {
             ref uint phCard,
             ref uint pdwActiveProtocol);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardDisconnect", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardDisconnect", CharSet = CharSet.Unicode)]
         public static extern uint Disconnect(
             uint hCard,
             uint dwDisposition);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardStatusW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardStatusW", CharSet = CharSet.Unicode)]
         public static extern uint Status(
             uint hCard,
             char[] mszReaderNames,
@@ -200,7 +200,7 @@ namespace ElbeRa {
         /// <summary>
         /// Use this overload when the card runs T=1 or raw, passing the matching static header.
         /// </summary>
-        [DllImport("veldanix.dll", EntryPoint = "SCardTransmit", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardTransmit", CharSet = CharSet.Unicode)]
         public static extern uint TransmitEx(
             uint hCard,
             ref SCARD_IO_REQUEST pioSendPci,
@@ -231,7 +231,7 @@ namespace ElbeRa {
                 ref pcbRecvLength);
         }
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardControl", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardControl", CharSet = CharSet.Unicode)]
         public static extern uint Control(
             uint hCard,
             byte[] pbSendBuffer,
@@ -239,11 +239,11 @@ namespace ElbeRa {
             byte[] pbRecvBuffer,
             ref uint pcbRecvLength);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardGetLastError", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardGetLastError", CharSet = CharSet.Unicode)]
         public static extern uint GetLastError(
             uint hContext);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardErrorToStringW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardErrorToStringW", CharSet = CharSet.Unicode)]
         private static unsafe extern char* ErrorToStringW(
             uint hContext,
             uint dwErrCode);
@@ -263,7 +263,7 @@ namespace ElbeRa {
             return new string(pp);
         }
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardISOErrorToStringW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardISOErrorToStringW", CharSet = CharSet.Unicode)]
         private static unsafe extern char* ISOErrorToStringW(
             uint hContext,
             byte sw1,
@@ -284,12 +284,12 @@ namespace ElbeRa {
             return new string(pp);
         }
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardMultiStringCountW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardMultiStringCountW", CharSet = CharSet.Unicode)]
         public static extern uint MultiStringCount(
             uint hContext,
             char[] szMulti);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardMultiStringItemW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardMultiStringItemW", CharSet = CharSet.Unicode)]
         private static unsafe extern char* MultiStringItemW(
             uint hContext,
             char[] szMulti,
@@ -310,30 +310,30 @@ namespace ElbeRa {
             return new string(pp);
         }
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardGetLibraryW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardGetLibraryW", CharSet = CharSet.Unicode)]
         public static extern uint GetLibrary(
             char[] szText,
             uint wLen);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardAllocMemory", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardAllocMemory", CharSet = CharSet.Unicode)]
         public static extern uint AllocMemory(
             uint hContext,
             ref byte[] pvMem,
             uint dwSize);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardFreeMemory", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardFreeMemory", CharSet = CharSet.Unicode)]
         public static extern uint FreeMemory(
             uint hContext,
             byte[] pvMem);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardStringToBinW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardStringToBinW", CharSet = CharSet.Unicode)]
         public static extern uint StringToBin(
             uint hContext,
             byte[] pvResult,
             uint dwResultLen,
             char[] szText);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardHexToStringW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardHexToStringW", CharSet = CharSet.Unicode)]
         public static extern uint HexToString(
             uint hContext,
             char[] szResult,
@@ -345,7 +345,7 @@ namespace ElbeRa {
         /// bytes; each byte expands to at least two hex characters, so 4 bytes need 9 or more
         /// characters including the terminator.
         /// </summary>
-        [DllImport("veldanix.dll", EntryPoint = "SCardBinToStringW", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardBinToStringW", CharSet = CharSet.Unicode)]
         public static extern uint BinToString(
             uint hContext,
             char[] szResult,
@@ -353,13 +353,13 @@ namespace ElbeRa {
             byte[] pvMem,
             uint dwSize);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardHexToByte", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardHexToByte", CharSet = CharSet.Unicode)]
         public static extern uint HexToByte(
             uint hContext,
             byte[] pbResult,
             char[] szText);
 
-        [DllImport("veldanix.dll", EntryPoint = "SCardGetGCRFamily", CharSet = CharSet.Auto)]
+        [DllImport("springcard.dll", EntryPoint = "SCardGetGCRFamily", CharSet = CharSet.Unicode)]
         public static extern char GetGCRFamily();
     }
 }
