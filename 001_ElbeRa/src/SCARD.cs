@@ -318,13 +318,13 @@ namespace ElbeRa {
         [DllImport("springcard.dll", EntryPoint = "SCardAllocMemory", CharSet = CharSet.Unicode)]
         public static extern uint AllocMemory(
             uint hContext,
-            ref byte[] pvMem,
+            ref System.IntPtr pvMem,
             uint dwSize);
 
         [DllImport("springcard.dll", EntryPoint = "SCardFreeMemory", CharSet = CharSet.Unicode)]
         public static extern uint FreeMemory(
             uint hContext,
-            byte[] pvMem);
+            System.IntPtr pvMem);
 
         [DllImport("springcard.dll", EntryPoint = "SCardStringToBinW", CharSet = CharSet.Unicode)]
         public static extern uint StringToBin(

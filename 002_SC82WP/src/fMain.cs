@@ -365,8 +365,8 @@ namespace SC82WP
             {
                 for (int i = 0; i < 255; i++)
                 {
-                    txtVerSC.Text += String.Format("{0}", szVersion[i]);
                     if (szVersion[i] == 0) break;
+                    txtVerSC.Text += String.Format("{0}", szVersion[i]);
                 }
             }
             else
