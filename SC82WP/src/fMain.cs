@@ -61,8 +61,6 @@ namespace SC82WP
         private const string RegKeySCSpringCard = @"\Software\SpringCard\SpringCard";
         private const string RegKeySCSpringProx = @"\Software\SpringCard\SpringProx";
 
-        private const UInt32 SCARD_SCOPE_SYSTEM = 2;
-
         public fMain()
         {
             //
@@ -361,7 +359,7 @@ namespace SC82WP
             // The version is returned as a character buffer of at most 255 chars. The loop below
             // copies it until the first NUL character.
             UInt32 result = SCARD.GetLibrary(szVersion, 255);
-            if (result == 0)
+            if (result == SCARD.SCARD_S_SUCCESS)
             {
                 for (int i = 0; i < 255; i++)
                 {
@@ -375,13 +373,13 @@ namespace SC82WP
 
             // A context is needed to list readers. Only the first reader in the multi-string is
             // shown.
-            result = SCARD.EstablishContext(SCARD_SCOPE_SYSTEM, null, null, ref SCardContext);
-            if (result == 0)
+            result = SCARD.EstablishContext(SCARD.SCARD_SCOPE_SYSTEM, null, null, ref SCardContext);
+            if (result == SCARD.SCARD_S_SUCCESS)
             {
                 char[] mszReaders = new char[1024];
                 UInt32 mszReadersLength = 1024;
                 result = SCARD.ListReaders(SCardContext, null, mszReaders, ref mszReadersLength);
-                if (result == 0)
+                if (result == SCARD.SCARD_S_SUCCESS)
                 {
                     String mszReader = SCARD.MultiStringItem(SCardContext, mszReaders, 0);
                     if (mszReader != null)
