@@ -4,7 +4,7 @@ using Xunit;
 namespace SC82WP.Tests
 {
     /// <summary>
-    /// Jobs 1, 3 and 5: the debug log state that each tab reads at start and its three buttons.
+    /// The debug log state that each tab reads at start and its three buttons.
     /// </summary>
     public class DebugLogTests
     {

@@ -6,8 +6,7 @@ using Xunit;
 namespace SC82WP.Tests
 {
     /// <summary>
-    /// Jobs 2 and 4: Get Information on each tab, through the stand-ins that the build puts
-    /// beside the program.
+    /// Get Information on each tab, through the stand-ins that the build puts beside the program.
     /// </summary>
     public class InformationTests
     {
