@@ -381,10 +381,10 @@ namespace SC82WP
                 result = SCARD.ListReaders(SCardContext, null, mszReaders, ref mszReadersLength);
                 if (result == SCARD.SCARD_S_SUCCESS)
                 {
-                    String mszReader = SCARD.MultiStringItem(SCardContext, mszReaders, 0);
-                    if (mszReader != null)
+                    String szReader = SCARD.MultiStringItem(SCardContext, mszReaders, 0);
+                    if (szReader != null)
                     {
-                        txtReaderSC.Text = mszReader;
+                        txtReaderSC.Text = szReader;
                         // The context is released on the success path before returning. The other
                         // paths release it further down.
                         SCARD.ReleaseContext(SCardContext);
